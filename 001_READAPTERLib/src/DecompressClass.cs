@@ -53,5 +53,8 @@ namespace READAPTERLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string Initialize2([In][MarshalAs(UnmanagedType.BStr)] string StreamHeader, [In][MarshalAs(UnmanagedType.BStr)] string DecompressParameters);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IDecompressEvents_OnLogMessageEventHandler OnLogMessage;
 	}
 }

@@ -34,5 +34,8 @@ namespace READAPTERLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetBitmapInfo();
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IDrawAnnotationsEvents_OnLogMessageEventHandler OnLogMessage;
 	}
 }

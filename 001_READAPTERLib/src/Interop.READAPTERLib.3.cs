@@ -139,5 +139,29 @@ namespace READAPTERLib
         public virtual extern Array GetSnapshots([In, MarshalAs(UnmanagedType.BStr)] string SnapshotParameters);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ZenvaTro.IStreamDeviceAnalytics GetStreamDeviceAnalytics();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnAlarmStatusChangeEventHandler OnAlarmStatusChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnErrorEventHandler OnError;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnLogMessageEventHandler OnLogMessage;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnAnalyticsDetectedEventHandler OnAnalyticsDetected;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnAnalyticsReturnedToNormalEventHandler OnAnalyticsReturnedToNormal;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnInputValueChangeEventHandler OnInputValueChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnStatusChangeEventHandler OnStatusChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IStreamDeviceEvents_OnOutputValueChangeEventHandler OnOutputValueChange;
     }
 }

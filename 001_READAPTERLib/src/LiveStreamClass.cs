@@ -39,5 +39,17 @@ namespace READAPTERLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void CancelBlockingCalls();
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ILiveStreamEvents_OnPacketReceivedEventHandler OnPacketReceived;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ILiveStreamEvents_OnErrorEventHandler OnError;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ILiveStreamEvents_OnLogMessageEventHandler OnLogMessage;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ILiveStreamEvents_OnStreamHeaderReceivedEventHandler OnStreamHeaderReceived;
 	}
 }

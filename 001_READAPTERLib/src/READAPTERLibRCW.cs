@@ -57,6 +57,12 @@ namespace READAPTERLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void AssignAddress([In()] [MarshalAs(UnmanagedType.BStr)] string AssignAddressParameters);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IAdaptorEvents_OnLogMessageEventHandler OnLogMessage;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IAdaptorEvents_OnDiscoveredStreamDeviceEventHandler OnDiscoveredStreamDevice;
 	}
 	
 	/// <summary>
@@ -139,6 +145,15 @@ namespace READAPTERLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void CancelBlockingCalls();
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICameraHeadEvents_OnAlarmStatusChangeEventHandler OnAlarmStatusChange;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICameraHeadEvents_OnErrorEventHandler OnError;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICameraHeadEvents_OnLogMessageEventHandler OnLogMessage;
 	}
 	
 	/// <summary>
@@ -169,6 +184,12 @@ namespace READAPTERLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void CancelBlockingCalls();
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICameraHeadComsEvents_OnErrorEventHandler OnError;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICameraHeadComsEvents_OnLogMessageEventHandler OnLogMessage;
 	}
 	
 	[ComImport()]
@@ -192,6 +213,9 @@ namespace READAPTERLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ZenvaTro.GenericPacket Compress([In()] [MarshalAs(UnmanagedType.Interface)] ZenvaTro.GenericPacket UncompressedPacket);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICompressEvents_OnLogMessageEventHandler OnLogMessage;
 	}
 	
 	/// <summary>

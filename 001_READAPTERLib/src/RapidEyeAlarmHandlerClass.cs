@@ -31,5 +31,11 @@ namespace READAPTERLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(3)]
 		public virtual extern void ControlAlarm([In][MarshalAs(UnmanagedType.BStr)] string ConnectParam, [In][MarshalAs(UnmanagedType.BStr)] string AlarmList);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IRapidEyeAlarmHandlerEvents_OnAlarmStatusEventHandler OnAlarmStatus;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IRapidEyeAlarmHandlerEvents_OnErrorEventHandler OnError;
 	}
 }

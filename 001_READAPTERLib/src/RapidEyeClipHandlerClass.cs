@@ -48,5 +48,11 @@ namespace READAPTERLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(5)]
 		public virtual extern void StopStreaming(int iStreamId);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IRapidEyeClipHandlerEvents_OnErrorEventHandler OnError;
+
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _IRapidEyeClipHandlerEvents_OnPacketReadEventHandler OnPacketRead;
 	}
 }

@@ -108,6 +108,118 @@ public interface IStreamDeviceAnalytics
 }
 
 
+/// <summary>
+/// IStreamDevice's members come again with new, first and in the same order, so the ten members
+/// that follow take the slots after them.
+/// </summary>
+[ComImport()]
+[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+[Guid("38FC3457-780B-457A-9C76-1A64DAF4AABD")]
+public interface IStreamDevice2 : IStreamDevice
+{
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new string GetConfiguration();
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void SetConfiguration([In, MarshalAs(UnmanagedType.BStr)] string Configuration);
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new string GetCapabilities();
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new string GetAlarmStatus();
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new int GetOutputValue([In, MarshalAs(UnmanagedType.BStr)] string OutputID);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void SetOutputValue([In, MarshalAs(UnmanagedType.BStr)] string OutputID, [In] int OutputValue);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void PulseOutputValue([In, MarshalAs(UnmanagedType.BStr)] string OutputID, [In] int OutputValue, [In] uint Duration);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new int GetInputValue([In, MarshalAs(UnmanagedType.BStr)] string InputID);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[return: MarshalAs(UnmanagedType.Interface)]
+	new ILiveStream OpenLiveStream([In, MarshalAs(UnmanagedType.BStr)] string LiveStreamParam);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[return: MarshalAs(UnmanagedType.Interface)]
+	new GenericRetrievalStream OpenRetrievalStream([In, MarshalAs(UnmanagedType.BStr)] string RetrievalStreamParam);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[return: MarshalAs(UnmanagedType.Interface)]
+	new ICameraHeadComs OpenCameraHeadComs([In, MarshalAs(UnmanagedType.BStr)] string CameraHeadComsParameters);
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new string EnumerateClips([In, MarshalAs(UnmanagedType.BStr)] string Criteria);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	new void CancelBlockingCalls();
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	string GetConfiguration([In, MarshalAs(UnmanagedType.BStr)] string Selector);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	void SetConfiguration([In, MarshalAs(UnmanagedType.BStr)] string Configuration, [In, MarshalAs(UnmanagedType.BStr)] string Operation);
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	string GetStatus([In, MarshalAs(UnmanagedType.BStr)] string Selector);
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	string GetTimelineData([In, MarshalAs(UnmanagedType.BStr)] string TimelineDataCriteria);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	void StartMonitoringInputs([In, MarshalAs(UnmanagedType.BStr)] string InputList);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	void StopMonitoringInputs([In, MarshalAs(UnmanagedType.BStr)] string InputList);
+
+	[return: MarshalAs(UnmanagedType.BStr)]
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	string GetMonitoredInputs();
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	System.Array GetPeriodicSnapshots([In, MarshalAs(UnmanagedType.BStr)] string SnapshotParameters);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	System.Array GetSnapshots([In, MarshalAs(UnmanagedType.BStr)] string SnapshotParameters);
+
+	[MethodImpl(MethodImplOptions.InternalCall)]
+	[return: MarshalAs(UnmanagedType.Interface)]
+	IStreamDeviceAnalytics GetStreamDeviceAnalytics();
+}
+
+[ComImport()]
+[Guid("090F2E8E-57E6-48D6-AD29-24D23EED0046")]
+[CoClass(typeof(GenericStreamDeviceClass))]
+public interface GenericStreamDevice : IStreamDevice, _IStreamDeviceEvents_Event
+{
+}
+
+[ComImport()]
+[Guid("50BCF07C-56DB-4BFB-ABFA-1F7087F4A093")]
+[CoClass(typeof(GenericRetrievalStreamClass))]
+public interface GenericRetrievalStream : IRetrievalStream, _IRetrievalStreamEvents_Event
+{
+}
+
+[ComImport()]
+[Guid("CED09A41-8BBA-4566-95B1-E6199E2B0BCC")]
+public interface GenericPacket : IPacket, _IPacketEvents_Event
+{
+}
+
+
 
 	/// <summary>
 	/// Values are spaced apart and ascend, so a level compares numerically against a threshold.

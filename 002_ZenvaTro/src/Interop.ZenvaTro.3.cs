@@ -215,5 +215,306 @@ namespace ZenvaTro
 
         STREAMER_AXISMPEG4 = 1004,
     }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("D12ED116-D80C-4458-83B6-9B1A44FA0EEB")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IAdaptorEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrReceiver, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrOrigin, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrMessage, [System.Runtime.InteropServices.In] LOG_LEVEL eLogLevel);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnDiscoveredStreamDevice([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrXml);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("4562F59C-8D91-4EC2-9D98-D5507364A9C5")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IStreamDeviceEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnAlarmStatusChange([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string errorJson);
+
+        [System.Runtime.InteropServices.DispId(3)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string dateTime, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string id, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message, [System.Runtime.InteropServices.In] LOG_LEVEL level);
+
+        [System.Runtime.InteropServices.DispId(4)]
+        void OnAnalyticsDetected([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+        [System.Runtime.InteropServices.DispId(5)]
+        void OnAnalyticsReturnedToNormal([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+        [System.Runtime.InteropServices.DispId(6)]
+        void OnInputValueChange([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string inputName, [System.Runtime.InteropServices.In] int inputValue);
+
+        [System.Runtime.InteropServices.DispId(7)]
+        void OnStatusChange([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+        [System.Runtime.InteropServices.DispId(8)]
+        void OnOutputValueChange([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string outputName, [System.Runtime.InteropServices.In] int outputValue);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnAlarmStatusChangeEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnErrorEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string errorJson);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string dateTime, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string id, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message, [System.Runtime.InteropServices.In] LOG_LEVEL level);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnAnalyticsDetectedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnAnalyticsReturnedToNormalEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnInputValueChangeEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string inputName, [System.Runtime.InteropServices.In] int inputValue);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnStatusChangeEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Json);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IStreamDeviceEvents_OnOutputValueChangeEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string outputName, [System.Runtime.InteropServices.In] int outputValue);
+
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IStreamDeviceEvents_Event
+    {
+        event _IStreamDeviceEvents_OnAlarmStatusChangeEventHandler OnAlarmStatusChange;
+        event _IStreamDeviceEvents_OnErrorEventHandler OnError;
+        event _IStreamDeviceEvents_OnLogMessageEventHandler OnLogMessage;
+        event _IStreamDeviceEvents_OnAnalyticsDetectedEventHandler OnAnalyticsDetected;
+        event _IStreamDeviceEvents_OnAnalyticsReturnedToNormalEventHandler OnAnalyticsReturnedToNormal;
+        event _IStreamDeviceEvents_OnInputValueChangeEventHandler OnInputValueChange;
+        event _IStreamDeviceEvents_OnStatusChangeEventHandler OnStatusChange;
+        event _IStreamDeviceEvents_OnOutputValueChangeEventHandler OnOutputValueChange;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("AE253903-87EB-4D77-85CE-C23A3CD1455C")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ILiveStreamEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnPacketReceived([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] GenericPacket pPacket);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strError);
+
+        [System.Runtime.InteropServices.DispId(3)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+        [System.Runtime.InteropServices.DispId(4)]
+        void OnStreamHeaderReceived([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strXMLHeader);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ILiveStreamEvents_OnErrorEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strError);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ILiveStreamEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ILiveStreamEvents_OnStreamHeaderReceivedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strXMLHeader);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ILiveStreamEvents), typeof(_ILiveStreamEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _ILiveStreamEvents_Event
+    {
+        event _ILiveStreamEvents_OnPacketReceivedEventHandler OnPacketReceived;
+        event _ILiveStreamEvents_OnErrorEventHandler OnError;
+        event _ILiveStreamEvents_OnLogMessageEventHandler OnLogMessage;
+        event _ILiveStreamEvents_OnStreamHeaderReceivedEventHandler OnStreamHeaderReceived;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("A247E1C9-034B-446D-A61B-C2E6C1BC0DC7")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IRetrievalStreamEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnPacketReceived([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] GenericPacket Packet);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
+
+        [System.Runtime.InteropServices.DispId(3)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsg, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sTimestamp, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsgType, [System.Runtime.InteropServices.In] LOG_LEVEL eLogLevel);
+
+        [System.Runtime.InteropServices.DispId(4)]
+        void OnStreamHeaderReceived([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrStreamHeader);
+
+        [System.Runtime.InteropServices.DispId(5)]
+        void OnGOVPacketReceived(ref System.Array arrGOVBytesPacket, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrGOVHeaderPkt);
+
+        [System.Runtime.InteropServices.DispId(6)]
+        void OnError2([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IRetrievalStreamEvents_OnErrorEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IRetrievalStreamEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsg, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sTimestamp, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsgType, [System.Runtime.InteropServices.In] LOG_LEVEL eLogLevel);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IRetrievalStreamEvents_OnStreamHeaderReceivedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrStreamHeader);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IRetrievalStreamEvents_OnGOVPacketReceivedEventHandler(ref System.Array arrGOVBytesPacket, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrGOVHeaderPkt);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IRetrievalStreamEvents_OnError2EventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
+
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IRetrievalStreamEvents_Event
+    {
+        event _IRetrievalStreamEvents_OnPacketReceivedEventHandler OnPacketReceived;
+        event _IRetrievalStreamEvents_OnErrorEventHandler OnError;
+        event _IRetrievalStreamEvents_OnLogMessageEventHandler OnLogMessage;
+        event _IRetrievalStreamEvents_OnStreamHeaderReceivedEventHandler OnStreamHeaderReceived;
+        event _IRetrievalStreamEvents_OnGOVPacketReceivedEventHandler OnGOVPacketReceived;
+        event _IRetrievalStreamEvents_OnError2EventHandler OnError2;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("80DC3FDE-04A5-4274-9B49-4B0FED46ECC3")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ICameraHeadEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnAlarmStatusChange([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrJSONString);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
+
+        [System.Runtime.InteropServices.DispId(3)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsg, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sTimestamp, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsgType, [System.Runtime.InteropServices.In] LOG_LEVEL eLogLevel);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("314D4BE9-DA9E-4F65-AF61-D181713C95B4")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ICameraHeadComsEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnError([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strError);
+
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ICameraHeadComsEvents_OnErrorEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strError);
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ICameraHeadComsEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ICameraHeadComsEvents), typeof(_ICameraHeadComsEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _ICameraHeadComsEvents_Event
+    {
+        event _ICameraHeadComsEvents_OnErrorEventHandler OnError;
+        event _ICameraHeadComsEvents_OnLogMessageEventHandler OnLogMessage;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("E39C55D0-D379-4B29-B8FA-06323D0B0682")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ICompressEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _ICompressEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ICompressEvents), typeof(_ICompressEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _ICompressEvents_Event
+    {
+        event _ICompressEvents_OnLogMessageEventHandler OnLogMessage;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("2E7F04C0-DF72-4502-A254-7BF891291242")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IDecompressEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IDecompressEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IDecompressEvents), typeof(_IDecompressEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IDecompressEvents_Event
+    {
+        event _IDecompressEvents_OnLogMessageEventHandler OnLogMessage;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("97422F63-A164-47A5-8746-EE8F3A322B75")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IDrawAnnotationsEvents
+    {
+
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnLogMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+    }
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IDrawAnnotationsEvents_OnLogMessageEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strModule, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strErrorMsg, [System.Runtime.InteropServices.In] LOG_LEVEL Level);
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IDrawAnnotationsEvents), typeof(_IDrawAnnotationsEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IDrawAnnotationsEvents_Event
+    {
+        event _IDrawAnnotationsEvents_OnLogMessageEventHandler OnLogMessage;
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("6F1018A1-FD3F-47E2-AABB-4968D8D6888F")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IPacketEvents
+    {
+    }
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IPacketEvents), typeof(_IPacketEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IPacketEvents_Event
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("D67D019E-0DAE-4161-9149-B567BBE9CCA6")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _IAnalyzeEvents
+    {
+    }
 }
 #pragma warning restore 1591

@@ -94,7 +94,7 @@ namespace ZenvaTro
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ClearAuxiliary([In()] int AuxID);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void OSDMenu([In()] [ComAliasName("ZenvaTro.CAMERA_CTL_MENU_COMMAND")] CAMERA_CTL_MENU_COMMAND MenuCommand);
+        void OSDMenu([In()] [ComAliasName("ZenvaTro.CAMERA_CTL_MENU_COMMAND")] tagCAMERA_CTL_MENU_COMMAND MenuCommand);
     }
 
     [ComImport()]

@@ -162,6 +162,30 @@ namespace ZenvaTro {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IStreamDeviceAnalytics GetStreamDeviceAnalytics();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnAlarmStatusChangeEventHandler OnAlarmStatusChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnErrorEventHandler OnError;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnLogMessageEventHandler OnLogMessage;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnAnalyticsDetectedEventHandler OnAnalyticsDetected;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnAnalyticsReturnedToNormalEventHandler OnAnalyticsReturnedToNormal;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnInputValueChangeEventHandler OnInputValueChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnStatusChangeEventHandler OnStatusChange;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IStreamDeviceEvents_OnOutputValueChangeEventHandler OnOutputValueChange;
     }
 
     /// <summary>
@@ -278,6 +302,24 @@ namespace ZenvaTro {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TransmitPacket([In()] [MarshalAs(UnmanagedType.Interface)] GenericPacket Packet);
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnPacketReceivedEventHandler OnPacketReceived;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnErrorEventHandler OnError;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnLogMessageEventHandler OnLogMessage;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnStreamHeaderReceivedEventHandler OnStreamHeaderReceived;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnGOVPacketReceivedEventHandler OnGOVPacketReceived;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IRetrievalStreamEvents_OnError2EventHandler OnError2;
     }
 
     /// <summary>

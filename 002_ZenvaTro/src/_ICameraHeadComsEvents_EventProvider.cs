@@ -129,6 +129,18 @@ namespace ZenvaTro
 			}
 		}
 
+		event _ICameraHeadComsEvents_OnErrorEventHandler _ICameraHeadComsEvents_Event.OnError
+		{
+			add { add_OnError(value); }
+			remove { remove_OnError(value); }
+		}
+
+		event _ICameraHeadComsEvents_OnLogMessageEventHandler _ICameraHeadComsEvents_Event.OnLogMessage
+		{
+			add { add_OnLogMessage(value); }
+			remove { remove_OnLogMessage(value); }
+		}
+
 		public void Dispose()
 		{
 			GC.SuppressFinalize(this);

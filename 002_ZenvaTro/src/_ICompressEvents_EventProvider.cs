@@ -78,6 +78,12 @@ namespace ZenvaTro
 			}
 		}
 
+		event _ICompressEvents_OnLogMessageEventHandler _ICompressEvents_Event.OnLogMessage
+		{
+			add { add_OnLogMessage(value); }
+			remove { remove_OnLogMessage(value); }
+		}
+
 		public void Dispose()
 		{
 			GC.SuppressFinalize(this);

@@ -78,6 +78,12 @@ namespace ZenvaTro
 			}
 		}
 
+		event _IDecompressEvents_OnLogMessageEventHandler _IDecompressEvents_Event.OnLogMessage
+		{
+			add { add_OnLogMessage(value); }
+			remove { remove_OnLogMessage(value); }
+		}
+
 		public void Dispose()
 		{
 			GC.SuppressFinalize(this);

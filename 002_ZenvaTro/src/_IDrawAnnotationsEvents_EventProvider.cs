@@ -83,6 +83,12 @@ namespace ZenvaTro
 			}
 		}
 
+		event _IDrawAnnotationsEvents_OnLogMessageEventHandler _IDrawAnnotationsEvents_Event.OnLogMessage
+		{
+			add { add_OnLogMessage(value); }
+			remove { remove_OnLogMessage(value); }
+		}
+
 		/// <summary>
 		/// There is no finalizer, and Dispose neither unadvises sinks nor releases the connection
 		/// point.

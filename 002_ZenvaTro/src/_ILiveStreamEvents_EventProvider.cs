@@ -230,6 +230,30 @@ namespace ZenvaTro
 			}
 		}
 
+		event _ILiveStreamEvents_OnPacketReceivedEventHandler _ILiveStreamEvents_Event.OnPacketReceived
+		{
+			add { add_OnPacketReceived(value); }
+			remove { remove_OnPacketReceived(value); }
+		}
+
+		event _ILiveStreamEvents_OnErrorEventHandler _ILiveStreamEvents_Event.OnError
+		{
+			add { add_OnError(value); }
+			remove { remove_OnError(value); }
+		}
+
+		event _ILiveStreamEvents_OnLogMessageEventHandler _ILiveStreamEvents_Event.OnLogMessage
+		{
+			add { add_OnLogMessage(value); }
+			remove { remove_OnLogMessage(value); }
+		}
+
+		event _ILiveStreamEvents_OnStreamHeaderReceivedEventHandler _ILiveStreamEvents_Event.OnStreamHeaderReceived
+		{
+			add { add_OnStreamHeaderReceived(value); }
+			remove { remove_OnStreamHeaderReceived(value); }
+		}
+
 		/// <summary>
 		/// Sinks still advised at this point remain registered with the component.
 		/// </summary>
