@@ -284,6 +284,7 @@ namespace ZenvaTro
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _IStreamDeviceEvents_OnOutputValueChangeEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string outputName, [System.Runtime.InteropServices.In] int outputValue);
 
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IStreamDeviceEvents), typeof(_IStreamDeviceEvents_EventProvider))]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public interface _IStreamDeviceEvents_Event
@@ -377,6 +378,7 @@ namespace ZenvaTro
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _IRetrievalStreamEvents_OnError2EventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrError);
 
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IRetrievalStreamEvents), typeof(_IRetrievalStreamEvents_EventProvider))]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public interface _IRetrievalStreamEvents_Event
