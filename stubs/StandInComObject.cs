@@ -17,6 +17,7 @@ namespace Stubs
         const int CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
 
         readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();
+        readonly Dictionary<Type, object> providers = new Dictionary<Type, object>();
 
         /// <summary>
         /// For a coclass, one connection point per interface that its ComSourceInterfaces names;
@@ -36,11 +37,18 @@ namespace Stubs
         /// <summary>The number of sinks advised on all connection points.</summary>
         public int Advised => points.Values.Sum(point => point.Sinks.Count);
 
-        /// <summary>What the COM runtime does on the first add to an event of T on this object.</summary>
+        /// <summary>
+        /// What the COM runtime does on the first add to an event of T on this object: it creates the
+        /// provider that T's ComEventInterface names, and the object keeps it from then on.
+        /// </summary>
         public T Connect<T>()
         {
-            var provider = typeof(T).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-            return (T)Activator.CreateInstance(provider, this);
+            if (!providers.TryGetValue(typeof(T), out var provider))
+            {
+                provider = Activator.CreateInstance(typeof(T).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider, this);
+                providers.Add(typeof(T), provider);
+            }
+            return (T)provider;
         }
 
         /// <summary>The server raises an event: the source method is called on every advised sink.</summary>

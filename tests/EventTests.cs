@@ -27,7 +27,7 @@ namespace Interop.Tests
             select new object[] { eventInterface.AssemblyQualifiedName, e.Name };
 
         /// <summary>One value of each parameter's type, a different one per position.</summary>
-        static object Sample(Type type, int position) =>
+        internal static object Sample(Type type, int position) =>
             type == typeof(string) ? "value " + position
             : type == typeof(int) ? 40 + position
             : type == typeof(ZenvaTro.LOG_LEVEL) ? ZenvaTro.LOG_LEVEL.L_PARAM
@@ -36,7 +36,7 @@ namespace Interop.Tests
             : throw new NotSupportedException(type.ToString());
 
         /// <summary>A handler of the delegate type that records the values of each call.</summary>
-        static Delegate Recorder(Type delegateType, List<object[]> calls)
+        internal static Delegate Recorder(Type delegateType, List<object[]> calls)
         {
             var parameters = delegateType.GetMethod("Invoke").GetParameters()
                 .Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();

@@ -1,8 +1,45 @@
 namespace READAPTERLib
 {
+	using System;
+	using System.Collections;
+	using System.Runtime.InteropServices;
+	using System.Runtime.InteropServices.ComTypes;
+
 	/// <summary>
-	/// The parts of the event providers that are written as add_X and remove_X methods: each event
-	/// of the provider's _Event interface goes through those methods.
+	/// What the finalizer of each event provider that connects does, under the provider's lock:
+	/// unadvise every sink still in the list, release the connection point, and leave both fields
+	/// null, so that a later add starts again through Init. Dispose runs the finalizer.
+	/// </summary>
+	internal static class EventProviderFinalizer
+	{
+		internal static void Release(ref IConnectionPoint connectionPoint, ref ArrayList sinkHelpers, Func<object, int> cookie)
+		{
+			try
+			{
+				if (connectionPoint != null)
+				{
+					foreach (object sinkHelper in sinkHelpers)
+					{
+						connectionPoint.Unadvise(cookie(sinkHelper));
+					}
+					Marshal.ReleaseComObject(connectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+				// A finalizer must not throw, so a failure here goes no further.
+			}
+			finally
+			{
+				connectionPoint = null;
+				sinkHelpers = null;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The other part of each event provider: its finalizer and, for a provider written as add_X
+	/// and remove_X methods, the events of its _Event interface, each going through those methods.
 	/// </summary>
 	internal sealed partial class _IRetrievalStreamEvents_EventProvider
 	{
@@ -41,6 +78,14 @@ namespace READAPTERLib
 			add { add_OnError2(value); }
 			remove { remove_OnError2(value); }
 		}
+
+		~_IRetrievalStreamEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IRetrievalStreamEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
 	}
 
 	internal sealed partial class _IRapidEyeAlarmHandlerEvents_EventProvider
@@ -55,6 +100,14 @@ namespace READAPTERLib
 		{
 			add { add_OnError(value); }
 			remove { remove_OnError(value); }
+		}
+
+		~_IRapidEyeAlarmHandlerEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IRapidEyeAlarmHandlerEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 		}
 	}
 
@@ -71,6 +124,14 @@ namespace READAPTERLib
 			add { add_OnPacketRead(value); }
 			remove { remove_OnPacketRead(value); }
 		}
+
+		~_IRapidEyeClipHandlerEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IRapidEyeClipHandlerEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
 	}
 
 	internal sealed partial class _ISynchronousRetrievalStreamsEvents_EventProvider
@@ -86,6 +147,14 @@ namespace READAPTERLib
 			add { add_OnPacketReceived(value); }
 			remove { remove_OnPacketReceived(value); }
 		}
+
+		~_ISynchronousRetrievalStreamsEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ISynchronousRetrievalStreamsEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
 	}
 
 	internal sealed partial class _IRapidEyeConfigurationEvents_EventProvider
@@ -94,6 +163,14 @@ namespace READAPTERLib
 		{
 			add { add_OnError(value); }
 			remove { remove_OnError(value); }
+		}
+
+		~_IRapidEyeConfigurationEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IRapidEyeConfigurationEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 		}
 	}
 
@@ -122,6 +199,14 @@ namespace READAPTERLib
 			add { add_OnStreamHeaderReceived(value); }
 			remove { remove_OnStreamHeaderReceived(value); }
 		}
+
+		~_ILiveStreamEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ILiveStreamEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
 	}
 
 	internal sealed partial class _IDrawAnnotationsEvents_EventProvider
@@ -131,6 +216,14 @@ namespace READAPTERLib
 			add { add_OnLogMessage(value); }
 			remove { remove_OnLogMessage(value); }
 		}
+
+		~_IDrawAnnotationsEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IDrawAnnotationsEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
 	}
 
 	internal sealed partial class _IDecompressEvents_EventProvider
@@ -139,6 +232,14 @@ namespace READAPTERLib
 		{
 			add { add_OnLogMessage(value); }
 			remove { remove_OnLogMessage(value); }
+		}
+
+		~_IDecompressEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IDecompressEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 		}
 	}
 
@@ -154,6 +255,14 @@ namespace READAPTERLib
 		{
 			add { add_OnDiscoveredStreamDevice(value); }
 			remove { remove_OnDiscoveredStreamDevice(value); }
+		}
+
+		~_IAdaptorEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IAdaptorEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 		}
 	}
 
@@ -175,6 +284,69 @@ namespace READAPTERLib
 		{
 			add { add_OnDownloadClipProgress(value); }
 			remove { remove_OnDownloadClipProgress(value); }
+		}
+
+		~_ICreateClipEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ICreateClipEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
+	}
+
+	internal sealed partial class _IStreamDeviceEvents_EventProvider
+	{
+		~_IStreamDeviceEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IStreamDeviceEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
+	}
+
+	internal sealed partial class _ICameraHeadComsEvents_EventProvider
+	{
+		~_ICameraHeadComsEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ICameraHeadComsEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
+	}
+
+	internal sealed partial class _IRapidEyeSearchEvents_EventProvider
+	{
+		~_IRapidEyeSearchEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IRapidEyeSearchEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
+	}
+
+	internal sealed partial class _ICameraHeadEvents_EventProvider
+	{
+		~_ICameraHeadEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ICameraHeadEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
+		}
+	}
+
+	internal sealed partial class _ICompressEvents_EventProvider
+	{
+		~_ICompressEvents_EventProvider()
+		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ICompressEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 		}
 	}
 }
