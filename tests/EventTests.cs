@@ -27,7 +27,7 @@ namespace Interop.Tests
             select new object[] { eventInterface.AssemblyQualifiedName, e.Name };
 
         /// <summary>One value of each parameter's type, a different one per position.</summary>
-        internal static object Sample(Type type, int position) =>
+        static object Sample(Type type, int position) =>
             type == typeof(string) ? "value " + position
             : type == typeof(int) ? 40 + position
             : type == typeof(ZenvaTro.LOG_LEVEL) ? ZenvaTro.LOG_LEVEL.L_PARAM
@@ -45,20 +45,27 @@ namespace Interop.Tests
             return Expression.Lambda(delegateType, record, parameters).Compile();
         }
 
+        /// <summary>What the COM runtime does on the first add to an event of the interface on the server.</summary>
+        internal static object Connect(StandInComObject server, Type eventInterface) =>
+            typeof(StandInComObject).GetMethod(nameof(StandInComObject.Connect)).MakeGenericMethod(eventInterface).Invoke(server, null);
+
+        /// <summary>One sample value for each parameter of the delegate type.</summary>
+        internal static object[] Samples(Type delegateType) =>
+            delegateType.GetMethod("Invoke").GetParameters()
+                .Select((p, i) => Sample(p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType, i)).ToArray();
+
         [Theory]
         [MemberData(nameof(Events))]
         public void EveryEventReachesItsHandlerWithTheValuesTheServerSent(string eventInterfaceName, string eventName)
         {
             var eventInterface = Type.GetType(eventInterfaceName, true);
             var server = new StandInComObject(Coclasses(eventInterface).FirstOrDefault() ?? eventInterface);
-            var provider = typeof(StandInComObject).GetMethod(nameof(StandInComObject.Connect))
-                .MakeGenericMethod(eventInterface).Invoke(server, null);
+            var provider = Connect(server, eventInterface);
             var e = eventInterface.GetEvent(eventName);
             var calls = new List<object[]>();
             e.AddEventHandler(provider, Recorder(e.EventHandlerType, calls));
 
-            var args = e.EventHandlerType.GetMethod("Invoke").GetParameters()
-                .Select((p, i) => Sample(p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType, i)).ToArray();
+            var args = Samples(e.EventHandlerType);
             server.Fire(eventName, args);
 
             Assert.Equal(args, Assert.Single(calls));

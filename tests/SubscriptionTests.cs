@@ -34,7 +34,7 @@ namespace Interop.Tests
             {
                 this.eventInterface = eventInterface;
                 Server = new StandInComObject(standIn);
-                Provider = typeof(StandInComObject).GetMethod(nameof(StandInComObject.Connect)).MakeGenericMethod(eventInterface).Invoke(Server, null);
+                Provider = EventTests.Connect(Server, eventInterface);
             }
 
             internal Delegate Handler(string eventName, List<object[]> calls) =>
@@ -44,9 +44,7 @@ namespace Interop.Tests
 
             internal void Remove(string eventName, Delegate handler) => eventInterface.GetEvent(eventName).RemoveEventHandler(Provider, handler);
 
-            internal void Fire(string eventName) =>
-                Server.Fire(eventName, eventInterface.GetEvent(eventName).EventHandlerType.GetMethod("Invoke").GetParameters()
-                    .Select((p, i) => EventTests.Sample(p.ParameterType, i)).ToArray());
+            internal void Fire(string eventName) => Server.Fire(eventName, EventTests.Samples(eventInterface.GetEvent(eventName).EventHandlerType));
         }
 
         [Theory]
@@ -125,7 +123,7 @@ namespace Interop.Tests
         public void AddingAHandlerOnAnObjectThatLacksTheConnectionPointFailsAndAdvisesNothing(Type standIn, Type eventInterface, string eventName, string otherEvent)
         {
             var server = new StandInComObject(typeof(READAPTERLib.RapidEyeSearchClass));
-            var provider = typeof(StandInComObject).GetMethod(nameof(StandInComObject.Connect)).MakeGenericMethod(eventInterface).Invoke(server, null);
+            var provider = EventTests.Connect(server, eventInterface);
             var e = eventInterface.GetEvent(eventName);
 
             var error = Assert.Throws<TargetInvocationException>(() => e.AddEventHandler(provider, EventTests.Recorder(e.EventHandlerType, new List<object[]>())));
