@@ -21,7 +21,9 @@ namespace Interop.Tests
             { typeof(ZenvaTro._ILiveStreamEvents_Event), typeof(ZenvaTro._ILiveStreamEvents_Event), "OnError", "OnStreamHeaderReceived" },
         };
 
-        public static IEnumerable<object[]> ReadapterShapes => Shapes.Where(shape => ((Type)shape[1]).Namespace == "READAPTERLib");
+        /// <summary>The READAPTERLib shapes, and a ZenvaTro provider whose two events share its sinks' list.</summary>
+        public static IEnumerable<object[]> DisposeShapes => Shapes.Where(shape => ((Type)shape[1]).Namespace == "READAPTERLib")
+            .Append(new object[] { typeof(ZenvaTro._ICameraHeadComsEvents_Event), typeof(ZenvaTro._ICameraHeadComsEvents_Event), "OnError", "OnLogMessage" });
 
         /// <summary>A provider of the event interface made on a stand-in, and handlers that count their calls.</summary>
         sealed class Subscription
@@ -144,7 +146,7 @@ namespace Interop.Tests
         }
 
         [Theory]
-        [MemberData(nameof(ReadapterShapes))]
+        [MemberData(nameof(DisposeShapes))]
         public void DisposeUnadvisesEverySinkAndAHandlerAddedAfterwardsIsConnectedAgain(Type standIn, Type eventInterface, string eventName, string otherEvent)
         {
             var subscription = new Subscription(standIn, eventInterface);

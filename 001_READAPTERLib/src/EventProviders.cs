@@ -1,41 +1,6 @@
 namespace READAPTERLib
 {
-	using System;
-	using System.Collections;
-	using System.Runtime.InteropServices;
-	using System.Runtime.InteropServices.ComTypes;
-
-	/// <summary>
-	/// What the finalizer of each event provider that connects does, under the provider's lock:
-	/// unadvise every sink still in the list, release the connection point, and leave both fields
-	/// null, so that a later add starts again through Init. Dispose runs the finalizer.
-	/// </summary>
-	internal static class EventProviderFinalizer
-	{
-		internal static void Release(ref IConnectionPoint connectionPoint, ref ArrayList sinkHelpers, Func<object, int> cookie)
-		{
-			try
-			{
-				if (connectionPoint != null)
-				{
-					foreach (object sinkHelper in sinkHelpers)
-					{
-						connectionPoint.Unadvise(cookie(sinkHelper));
-					}
-					Marshal.ReleaseComObject(connectionPoint);
-				}
-			}
-			catch (Exception)
-			{
-				// A finalizer must not throw, so a failure here goes no further.
-			}
-			finally
-			{
-				connectionPoint = null;
-				sinkHelpers = null;
-			}
-		}
-	}
+	using ZenvaTro;
 
 	/// <summary>
 	/// The other part of each event provider: its finalizer and, for a provider written as add_X

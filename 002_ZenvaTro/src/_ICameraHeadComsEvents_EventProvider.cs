@@ -143,6 +143,10 @@ namespace ZenvaTro
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ICameraHeadComsEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

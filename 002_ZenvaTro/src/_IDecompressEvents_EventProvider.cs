@@ -86,6 +86,10 @@ namespace ZenvaTro
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IDecompressEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -90,11 +90,14 @@ namespace ZenvaTro
 		}
 
 		/// <summary>
-		/// There is no finalizer, and Dispose neither unadvises sinks nor releases the connection
-		/// point.
+		/// There is no finalizer: Dispose unadvises the sinks and releases the connection point.
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_IDrawAnnotationsEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -255,10 +255,14 @@ namespace ZenvaTro
 		}
 
 		/// <summary>
-		/// Sinks still advised at this point remain registered with the component.
+		/// Sinks still advised at this point are unadvised, and the connection point is released.
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				EventProviderFinalizer.Release(ref m_ConnectionPoint, ref m_aEventSinkHelpers, sinkHelper => ((_ILiveStreamEvents_SinkHelper)sinkHelper).m_dwCookie);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
