@@ -176,11 +176,11 @@ namespace READAPTERLib
 		public virtual extern void Send([In()] [MarshalAs(UnmanagedType.BStr)] string bytes);
 
 		/// <summary>
-		/// The buffer is passed in only as a BSTR, and the result comes back as an unsigned count.
-		/// The timeout is unsigned 32-bit.
+		/// The buffer is passed by reference as a BSTR and comes back with the received bytes; the
+		/// result is their unsigned count. The timeout is unsigned 32-bit.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern uint Receive([In()] [MarshalAs(UnmanagedType.BStr)] string bytes, [In()] [MarshalAs(UnmanagedType.U4)] uint timeout);
+		public virtual extern uint Receive([MarshalAs(UnmanagedType.BStr)] ref string bytes, [In()] [MarshalAs(UnmanagedType.U4)] uint timeout);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void CancelBlockingCalls();

@@ -109,11 +109,11 @@ namespace ZenvaTro
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Send([In()] [MarshalAs(UnmanagedType.BStr)] string bytes);
         /// <summary>
-        /// The buffer is passed as an In-only BSTR, so the marshaler does not copy any change in
-        /// its contents back to the managed string; only the returned count reaches the caller.
+        /// The buffer is passed by reference as a BSTR, so the received bytes come back to the
+        /// caller's string along with the returned count.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        uint Receive([In()] [MarshalAs(UnmanagedType.BStr)] string bytes, [In()] uint timeout);
+        uint Receive([MarshalAs(UnmanagedType.BStr)] ref string bytes, [In()] uint timeout);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void CancelBlockingCalls();
     }
