@@ -7,9 +7,9 @@ namespace ZenvaTro
     using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
-    /// Derives from ICameraHead, whose members are not redeclared here; every method in this
-    /// interface is dispatched through the COM vtable in declaration order, so members must not be
-    /// reordered or inserted.
+    /// Derives from ICameraHead, whose members are declared here again first, in ICameraHead's
+    /// order; every method in this interface is dispatched through the COM vtable in declaration
+    /// order, so members must not be reordered or inserted.
     /// </summary>
     [ComImport()]
     [Guid("F7278A73-4CAA-451C-BE1D-8EBA9E8D8A87")]
