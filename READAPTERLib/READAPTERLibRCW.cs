@@ -13,7 +13,7 @@ namespace READAPTERLib
 	/// string naming the outgoing interface.
 	/// </summary>
 	[ComImport()]
-	[TypeLibType((System.Int16)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[Guid("4AEE8E20-27EE-41CC-BC20-2CA79FF0A388")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ZenvaTro._IAdaptorEvents, Interop.ZenvaTro, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null\0\0")]
@@ -70,7 +70,7 @@ namespace READAPTERLib
 	/// source interface.
 	/// </summary>
 	[ComImport()]
-	[TypeLibType((System.Int16)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[Guid("7A02D9BA-FB8A-4EDD-A0FB-E8AB2F3C9C31")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ZenvaTro._ICameraHeadEvents, Interop.ZenvaTro, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null\0\0")]
@@ -160,7 +160,7 @@ namespace READAPTERLib
 	/// COM class for the byte link to a camera head. Open is expected before Send and Receive.
 	/// </summary>
 	[ComImport()]
-	[TypeLibType((System.Int16)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[Guid("EA3FD29F-FAC1-4DC4-9BB8-0D63A0B5B29F")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ZenvaTro._ICameraHeadComsEvents, Interop.ZenvaTro, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null\0\0")]
@@ -193,7 +193,7 @@ namespace READAPTERLib
 	}
 	
 	[ComImport()]
-	[TypeLibType((System.Int16)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[Guid("435D3209-A776-4324-8436-6D93E73D01B8")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ZenvaTro._ICompressEvents, Interop.ZenvaTro, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null\0\0")]

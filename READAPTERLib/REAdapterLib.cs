@@ -6,7 +6,7 @@ namespace READAPTERLib
 	using System.Runtime.CompilerServices;
 
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType((short)0x1040)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[Guid("fe4d0782-67ef-4f34-9570-ba994e1bc6b7")]
 	[ComImport]
 	public interface ISynchronousRetrievalStreams
@@ -49,7 +49,7 @@ namespace READAPTERLib
 	/// than dispatch-only like the other interfaces here.
 	/// </summary>
 	[Guid("A8AC5CD5-BBDC-478E-8DA1-61BCCC8746D4")]
-	[TypeLibType((short)0x1040)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[ComImport]
 	public interface _IRapidEyeAlarmHandlerEvents
 	{
@@ -66,7 +66,7 @@ namespace READAPTERLib
 	public delegate void _IRapidEyeAlarmHandlerEvents_OnErrorEventHandler([MarshalAs(UnmanagedType.BStr)] string errorMsg);
 
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("e057d0c4-d163-4e4f-849f-f605527652e8")]
 	[ComImport]
 	public interface _IRapidEyeClipHandlerEvents
@@ -81,7 +81,7 @@ namespace READAPTERLib
 	public delegate void _IRapidEyeClipHandlerEvents_OnPacketReadEventHandler([MarshalAs(UnmanagedType.Interface)] ZenvaTro.GenericPacket pPacket);
 
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("AF964E33-47D3-48AF-A1BF-AB26D2C96179")]
 	[ComImport]
 	public interface _IRapidEyeConfigurationEvents
@@ -102,7 +102,7 @@ namespace READAPTERLib
 	/// connected.
 	/// </summary>
 	[Guid("786C0E6B-8A8B-420E-A76C-134376AA7F06")]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	[ComSourceInterfaces("READAPTERLib._IRapidEyeConfigurationEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
@@ -134,7 +134,7 @@ namespace READAPTERLib
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	[ComSourceInterfaces("READAPTERLib._IRapidEyeSearchEvents\0\0")]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class RapidEyeSearchClass : IRapidEyeSearch, RapidEyeSearch, _IRapidEyeSearchEvents_Event
 	{
 		[DispId(1)]
@@ -166,7 +166,7 @@ namespace READAPTERLib
 	}
 
 	[ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	[ComSourceInterfaces("ZenvaTro._IRetrievalStreamEvents, Interop.ZenvaTro, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null\0\0")]
 	[Guid("17173C07-EA4D-4D84-8D02-07AF21C8280B")]
@@ -222,7 +222,7 @@ namespace READAPTERLib
 		public virtual extern event _IRetrievalStreamEvents_OnError2EventHandler OnError2;
 	}
 
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[Guid("FF073EE9-6C83-42C3-94AC-2D179A3A5481")]
 	[ComImport]
 	[ComSourceInterfaces("READAPTERLib._ISynchronousRetrievalStreamsEvents\0\0")]
