@@ -20,8 +20,8 @@ internal sealed partial class _IAdaptorEvents_EventProvider : _IAdaptorEvents_Ev
          0x16,0xd1,0x2e,0xd1,0xc,0xd8,0x58,0x44,
          0x83,0xb6,0x9b,0x1a,0x44,0xfa,0xe,0xeb
         });
-        ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_ConnectionPointContainer).FindConnectionPoint(ref guid, out ptr);
-        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ptr;
+        m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ptr);
+        m_ConnectionPoint = ptr;
         // A new list is made together with the connection point, so the list is non-null exactly
         // while the connection point is held.
         m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -251,14 +251,14 @@ public sealed class _IStreamDeviceEvents_SinkHelper : ZenvaTro._IStreamDeviceEve
     internal _IStreamDeviceEvents_SinkHelper() : base()
     {
         m_dwCookie = 0;
-        m_OnAlarmStatusChangeDelegate = (_IStreamDeviceEvents_OnAlarmStatusChangeEventHandler)null;
-        m_OnErrorDelegate = (_IStreamDeviceEvents_OnErrorEventHandler)null;
-        m_OnLogMessageDelegate = (_IStreamDeviceEvents_OnLogMessageEventHandler)null;
-        m_OnAnalyticsDetectedDelegate = (_IStreamDeviceEvents_OnAnalyticsDetectedEventHandler)null;
-        m_OnAnalyticsReturnedToNormalDelegate = (_IStreamDeviceEvents_OnAnalyticsReturnedToNormalEventHandler)null;
-        m_OnInputValueChangeDelegate = (_IStreamDeviceEvents_OnInputValueChangeEventHandler)null;
-        m_OnStatusChangeDelegate = (_IStreamDeviceEvents_OnStatusChangeEventHandler)null;
-        m_OnOutputValueChangeDelegate = (_IStreamDeviceEvents_OnOutputValueChangeEventHandler)null;
+        m_OnAlarmStatusChangeDelegate = null;
+        m_OnErrorDelegate = null;
+        m_OnLogMessageDelegate = null;
+        m_OnAnalyticsDetectedDelegate = null;
+        m_OnAnalyticsReturnedToNormalDelegate = null;
+        m_OnInputValueChangeDelegate = null;
+        m_OnStatusChangeDelegate = null;
+        m_OnOutputValueChangeDelegate = null;
     }
 }
 /// <summary>
@@ -294,9 +294,9 @@ public sealed class _ICreateClipEvents_SinkHelper : _ICreateClipEvents
     internal _ICreateClipEvents_SinkHelper() : base()
     {
         m_dwCookie = 0;
-        m_OnErrorDelegate = (_ICreateClipEvents_OnErrorEventHandler)null;
-        m_OnClipDoneDelegate = (_ICreateClipEvents_OnClipDoneEventHandler)null;
-        m_OnDownloadClipProgressDelegate = (_ICreateClipEvents_OnDownloadClipProgressEventHandler)null;
+        m_OnErrorDelegate = null;
+        m_OnClipDoneDelegate = null;
+        m_OnDownloadClipProgressDelegate = null;
     }
 }
 internal sealed partial class _ICreateClipEvents_EventProvider : _ICreateClipEvents_Event, IDisposable
@@ -313,8 +313,8 @@ internal sealed partial class _ICreateClipEvents_EventProvider : _ICreateClipEve
          0xda,0xa,0xed,0x65,0xae,0x9d,0x55,0x47,
          0x95,0x9d,0xd5,0x60,0x12,0x85,0xb7,0x25
         });
-        ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_ConnectionPointContainer).FindConnectionPoint(ref guid, out ptr);
-        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ptr;
+        m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ptr);
+        m_ConnectionPoint = ptr;
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     public void add_OnError(_ICreateClipEvents_OnErrorEventHandler handler)

@@ -237,7 +237,7 @@ namespace READAPTERLib
 			// A failing HRESULT from the native container surfaces here as an exception. In that
 			// case the connection point stays null and the next add retries Init.
 			m_ConnectionPointContainer.FindConnectionPoint (ref tmpGuid, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new System.Collections.ArrayList ();
 		}
 

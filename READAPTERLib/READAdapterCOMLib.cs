@@ -73,7 +73,7 @@ namespace READAPTERLib
             // does not expose that interface, FindConnectionPoint fails through COM interop, and
             // no list is created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempEventGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list holds every live sink helper, whatever event it serves. The release in
             // remove depends on this list's total count, not on the count for a single event.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -305,7 +305,7 @@ namespace READAPTERLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempEventGuid = new Guid(new byte[] { 19, 248, 127, 76, 233, 190, 250, 71, 188, 243, 22, 127, 64, 81, 11, 149 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempEventGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -544,7 +544,7 @@ namespace READAPTERLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempEventGuid = new Guid(new byte[] { 222, 63, 220, 128, 165, 4, 116, 66, 155, 73, 75, 15, 237, 70, 236, 195 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempEventGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -761,7 +761,7 @@ namespace READAPTERLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempEventGuid = new Guid(new byte[] { 208, 85, 156, 227, 121, 211, 41, 75, 184, 250, 6, 50, 61, 11, 6, 130 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempEventGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -43,7 +43,7 @@ namespace READAPTERLib
             // HRESULT surfaces as an exception and leaves m_ConnectionPoint null, so the next add
             // tries again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint) (tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             // Init also replaces the sink list, so it must only run while no sinks are held. The
             // null check on m_ConnectionPoint in each add guarantees this.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -691,7 +691,7 @@ namespace READAPTERLib
             212});
             // A failure throws and leaves m_ConnectionPoint null, so a later add retries.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint) (tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             // A fresh list each time Init runs, which happens only while nothing is subscribed.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 
@@ -971,7 +971,7 @@ namespace READAPTERLib
             232});
             // A failure throws and leaves m_ConnectionPoint null, so a later add retries.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint) (tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 
         }
@@ -1213,7 +1213,7 @@ namespace READAPTERLib
             166});
             // A failure throws and leaves m_ConnectionPoint null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint) (tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 
         }

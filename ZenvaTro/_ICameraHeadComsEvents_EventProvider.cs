@@ -26,7 +26,7 @@ namespace ZenvaTro
 			// Interface identifier of the outgoing event interface looked up on the source object.
 			Guid tmpGuid = new Guid(new byte[] {233, 75, 77, 49, 158, 218, 101, 79, 175, 97, 209, 129, 113, 60, 149, 180});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -25,7 +25,7 @@ namespace ZenvaTro
 			// Interface identifier of the outgoing event interface looked up on the source object.
 			Guid tmpGuid = new Guid(new byte[] {208, 85, 156, 227, 121, 211, 41, 75, 184, 250, 6, 50, 61, 11, 6, 130});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -25,7 +25,7 @@ namespace ZenvaTro
 			// Interface identifier of the outgoing event interface looked up on the source object.
 			Guid tmpGuid = new Guid(new byte[] {192, 4, 127, 46, 114, 223, 2, 69, 162, 84, 123, 248, 145, 41, 18, 66});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

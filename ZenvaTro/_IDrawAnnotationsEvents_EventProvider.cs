@@ -26,7 +26,7 @@ namespace ZenvaTro
 			// Interface identifier of the outgoing event interface looked up on the source object.
 			Guid tmpGuid = new Guid(new byte[] {99, 47, 66, 151, 100, 161, 165, 71, 135, 70, 238, 143, 58, 50, 43, 117});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

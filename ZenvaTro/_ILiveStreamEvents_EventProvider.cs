@@ -26,7 +26,7 @@ namespace ZenvaTro
 			// Interface identifier of the outgoing event interface looked up on the source object.
 			Guid tmpGuid = new Guid(new byte[] {3, 57, 37, 174, 235, 135, 119, 77, 133, 206, 194, 58, 60, 209, 69, 92});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

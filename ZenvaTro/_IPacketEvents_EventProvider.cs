@@ -27,7 +27,7 @@ namespace ZenvaTro
 			// runs.
 			Guid tmpGuid = new Guid(new byte[] {161, 24, 16, 111, 63, 253, 226, 71, 170, 187, 73, 104, 216, 214, 136, 143});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
