@@ -3,7 +3,6 @@ namespace READAPTERLib
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Design;
 
 	/// <summary>
 	/// COM coclass wrapper: the runtime creates the native object, and every extern member forwards

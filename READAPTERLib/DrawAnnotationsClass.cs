@@ -3,7 +3,6 @@ namespace READAPTERLib
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Design;
 
 	/// <summary>
 	/// Wrapper for the native annotation drawer. It is created through COM and raises

@@ -3,7 +3,6 @@ namespace READAPTERLib
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Design;
 
 	/// <summary>
 	/// Wrapper for a live stream object. Stream data arrives through _ILiveStreamEvents, not

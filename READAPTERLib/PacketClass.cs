@@ -3,7 +3,6 @@ namespace READAPTERLib
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Design;
 
 	/// <summary>
 	/// Packet wrapper that exposes the same data through IPacket and IPacket2.

@@ -2,7 +2,6 @@ namespace READAPTERLib
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using System.Runtime.InteropServices.ComTypes;
 	using System.Runtime.CompilerServices;
 
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -3,7 +3,6 @@ namespace READAPTERLib
 	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Design;
 
 	/// <summary>
 	/// The event interface is named without an assembly, so it resolves within this interop

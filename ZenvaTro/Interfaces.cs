@@ -1,10 +1,8 @@
 namespace ZenvaTro
 {
     using System;
-    using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// Derives from ICameraHead, whose members are declared here again first, in ICameraHead's
