@@ -13,7 +13,7 @@ namespace Stubs
 {
     public sealed class StandInComObject : IConnectionPointContainer
     {
-        const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
+        internal const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
         const int CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
 
         readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();

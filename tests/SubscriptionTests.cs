@@ -130,7 +130,7 @@ namespace Interop.Tests
 
             var error = Assert.Throws<TargetInvocationException>(() => e.AddEventHandler(provider, EventTests.Recorder(e.EventHandlerType, new List<object[]>())));
 
-            Assert.Equal(unchecked((int)0x80040200), Assert.IsType<COMException>(error.InnerException).HResult);
+            Assert.Equal(StandInComObject.CONNECT_E_NOCONNECTION, Assert.IsType<COMException>(error.InnerException).HResult);
             Assert.Equal(0, server.Advised);
         }
 
