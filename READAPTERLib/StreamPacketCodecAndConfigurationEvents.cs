@@ -29,7 +29,6 @@ namespace READAPTERLib {
         public void OnError(string message) {
             if ((this.m_OnErrorDelegate != null)) {
                 this.m_OnErrorDelegate(message);
-                return;
             }
         }
         
@@ -40,7 +39,6 @@ namespace READAPTERLib {
         public void OnPacketReceived(ZenvaTro.GenericPacket packet) {
             if ((this.m_OnPacketReceivedDelegate != null)) {
                 this.m_OnPacketReceivedDelegate(packet);
-                return;
             }
         }
         
@@ -147,11 +145,9 @@ namespace READAPTERLib {
                     // The count is read before RemoveAt. A value of 1 therefore means the list has
                     // just become empty.
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ISynchronousRetrievalStreamsEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ISynchronousRetrievalStreamsEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnErrorDelegate != null) 
-                                    && tempSinkHelper.m_OnErrorDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnErrorDelegate != null) && tempSinkHelper.m_OnErrorDelegate.Equals(value)) {
                             // The sink is taken out of the list before Unadvise. If Unadvise
                             // throws, the sink is no longer tracked, but the connection point is
                             // still held.
@@ -200,11 +196,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ISynchronousRetrievalStreamsEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ISynchronousRetrievalStreamsEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnPacketReceivedDelegate != null) 
-                                    && tempSinkHelper.m_OnPacketReceivedDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnPacketReceivedDelegate != null) && tempSinkHelper.m_OnPacketReceivedDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             if ((tempCount == 1)) {
@@ -335,7 +329,6 @@ namespace READAPTERLib {
         public void OnError(string message) {
             if ((this.m_OnErrorDelegate != null)) {
                 this.m_OnErrorDelegate(message);
-                return;
             }
         }
         
@@ -414,11 +407,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._IRapidEyeConfigurationEvents_SinkHelper tempSinkHelper = ((READAPTERLib._IRapidEyeConfigurationEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnErrorDelegate != null) 
-                                    && tempSinkHelper.m_OnErrorDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnErrorDelegate != null) && tempSinkHelper.m_OnErrorDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             // A count of 1, read before RemoveAt, means the last sink is gone. The
@@ -483,14 +474,12 @@ namespace READAPTERLib {
         public void OnPacketReceived(ZenvaTro.GenericPacket packet) {
             if ((this.m_OnPacketReceivedDelegate != null)) {
                 this.m_OnPacketReceivedDelegate(packet);
-                return;
             }
         }
         
         public void OnError(string message) {
             if ((this.m_OnErrorDelegate != null)) {
                 this.m_OnErrorDelegate(message);
-                return;
             }
         }
         
@@ -500,7 +489,6 @@ namespace READAPTERLib {
         public void OnLogMessage(string logMessage, string logSection, string logTag, ZenvaTro.LOG_LEVEL logLevel) {
             if ((this.m_OnLogMessageDelegate != null)) {
                 this.m_OnLogMessageDelegate(logMessage, logSection, logTag, logLevel);
-                return;
             }
         }
         
@@ -510,7 +498,6 @@ namespace READAPTERLib {
         public void OnStreamHeaderReceived(string streamHeader) {
             if ((this.m_OnStreamHeaderReceivedDelegate != null)) {
                 this.m_OnStreamHeaderReceivedDelegate(streamHeader);
-                return;
             }
         }
         
@@ -593,11 +580,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ILiveStreamEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ILiveStreamEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnPacketReceivedDelegate != null) 
-                                    && tempSinkHelper.m_OnPacketReceivedDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnPacketReceivedDelegate != null) && tempSinkHelper.m_OnPacketReceivedDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             // The count was taken before RemoveAt, so a value of 1 means no sinks
@@ -647,11 +632,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ILiveStreamEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ILiveStreamEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnErrorDelegate != null) 
-                                    && tempSinkHelper.m_OnErrorDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnErrorDelegate != null) && tempSinkHelper.m_OnErrorDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             // Releases the shared connection point only when this was the last
@@ -701,11 +684,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ILiveStreamEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ILiveStreamEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnLogMessageDelegate != null) 
-                                    && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnLogMessageDelegate != null) && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             if ((tempCount == 1)) {
@@ -753,11 +734,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._ILiveStreamEvents_SinkHelper tempSinkHelper = ((READAPTERLib._ILiveStreamEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnStreamHeaderReceivedDelegate != null) 
-                                    && tempSinkHelper.m_OnStreamHeaderReceivedDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnStreamHeaderReceivedDelegate != null) && tempSinkHelper.m_OnStreamHeaderReceivedDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             if ((tempCount == 1)) {
@@ -809,7 +788,6 @@ namespace READAPTERLib {
         public void OnLogMessage(string logMessage, string logSection, string logTag, ZenvaTro.LOG_LEVEL logLevel) {
             if ((this.m_OnLogMessageDelegate != null)) {
                 this.m_OnLogMessageDelegate(logMessage, logSection, logTag, logLevel);
-                return;
             }
         }
         
@@ -885,11 +863,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._IDrawAnnotationsEvents_SinkHelper tempSinkHelper = ((READAPTERLib._IDrawAnnotationsEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnLogMessageDelegate != null) 
-                                    && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnLogMessageDelegate != null) && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             if ((tempCount == 1)) {
@@ -940,7 +916,6 @@ namespace READAPTERLib {
         public void OnLogMessage(string logMessage, string logSection, string logTag, ZenvaTro.LOG_LEVEL logLevel) {
             if ((this.m_OnLogMessageDelegate != null)) {
                 this.m_OnLogMessageDelegate(logMessage, logSection, logTag, logLevel);
-                return;
             }
         }
         
@@ -1015,11 +990,9 @@ namespace READAPTERLib {
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tempCount = this.m_aEventSinkHelpers.Count;
-                    for (int tempIndex = 0; (tempIndex < tempCount); tempIndex = (tempIndex + 1)) {
+                    for (int tempIndex = 0; tempIndex < tempCount; tempIndex++) {
                         READAPTERLib._IDecompressEvents_SinkHelper tempSinkHelper = ((READAPTERLib._IDecompressEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
-                        if ((((tempSinkHelper.m_OnLogMessageDelegate != null) 
-                                    && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) 
-                                    == true)) {
+                        if ((tempSinkHelper.m_OnLogMessageDelegate != null) && tempSinkHelper.m_OnLogMessageDelegate.Equals(value)) {
                             this.m_aEventSinkHelpers.RemoveAt(tempIndex);
                             this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                             if ((tempCount == 1)) {
