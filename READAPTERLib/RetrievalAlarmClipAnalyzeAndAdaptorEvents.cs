@@ -138,7 +138,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -226,7 +226,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -314,7 +314,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -401,7 +401,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -488,7 +488,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -576,7 +576,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -776,7 +776,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -862,7 +862,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -1054,7 +1054,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
@@ -1140,7 +1140,7 @@ namespace READAPTERLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
+                            index++;
                         } while ((index < dwSinkHelpers));
                     }
                 }
